@@ -39,6 +39,13 @@ namespace ConfigureMosaicHlp
             DefaultStyleKeyProperty.OverrideMetadata(typeof(CustomWindow), new FrameworkPropertyMetadata(typeof(CustomWindow)));
         }
 
+        public CustomWindow()
+        {
+            // Each window gets its own WindowChrome: OnApplyTemplate writes its CaptionHeight, and a
+            // chrome shared through a style setter would be frozen.
+            WindowChrome.SetWindowChrome(this, new WindowChrome());
+        }
+
         public Thickness NoneClientFrameThickness { get { return (Thickness)GetValue(NoneClientFrameThicknessProperty); } set { SetValue(NoneClientFrameThicknessProperty, value); } }
 
         public Thickness ResizeFrameThickness { get { return (Thickness)GetValue(ResizeFrameThicknessProperty); } set { SetValue(ResizeFrameThicknessProperty, value); } }
