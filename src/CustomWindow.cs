@@ -14,6 +14,8 @@ namespace ConfigureMosaicHlp
         public static readonly DependencyProperty ResizeFrameThicknessProperty;
         public static readonly DependencyProperty InfoBtnVisibilityProperty;
 
+        // The frame as it was before OnApplyTemplate first widened it by the resize border.
+        private Thickness? _FrameThickness;
 
         static CustomWindow()
         {
@@ -58,7 +60,8 @@ namespace ConfigureMosaicHlp
         /// </summary>
         public override void OnApplyTemplate()
         {
-            Thickness tmpFrameThickness = NoneClientFrameThickness;
+            Thickness tmpFrameThickness = _FrameThickness ?? NoneClientFrameThickness;
+            _FrameThickness = tmpFrameThickness;
 
             Thickness resizeBorderThickness;
             switch (ResizeMode)
@@ -77,8 +80,7 @@ namespace ConfigureMosaicHlp
             tmpFrameThickness.Bottom += resizeBorderThickness.Bottom;
 
             ResizeFrameThickness = resizeBorderThickness;
-            // This writes back into the property it was read from, so each further template
-            // application adds the resize border again.
+            // Each further template application widens the stored unwidened frame, not this value.
             NoneClientFrameThickness = tmpFrameThickness;
 
             WindowChrome tmpWindowChrome = WindowChrome.GetWindowChrome(this);
