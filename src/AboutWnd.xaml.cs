@@ -35,8 +35,7 @@ namespace ConfigureMosaicHlp {
 				Uri uri = link.NavigateUri;
 				// Relative links are ignored; only an absolute URI is passed to the shell.
 				if (uri.IsAbsoluteUri) {
-					ProcessStartInfo ii = new ProcessStartInfo(uri.AbsoluteUri);
-					Process.Start(ii);
+					Process.Start(new ProcessStartInfo(uri.AbsoluteUri));
 				}
 			}
 		}
