@@ -19,8 +19,7 @@ namespace ConfigureMosaicHlp
         {
             if (value is bool)
             {
-                bool boolValue = (bool)value;
-                return boolValue ? Visibility.Visible : Visibility.Collapsed;
+                return (bool)value ? Visibility.Visible : Visibility.Collapsed;
             }
             return Visibility.Collapsed;
         }

@@ -19,10 +19,9 @@ namespace ConfigureMosaicHlp
         {
             if (value is double)
             {
-                double tmpDbl = (double)value;
                 string format = parameter as string;
 
-                return tmpDbl.ToString(format != null ? format : "F0", System.Globalization.CultureInfo.InvariantCulture);
+                return ((double)value).ToString(format != null ? format : "F0", System.Globalization.CultureInfo.InvariantCulture);
             }
             return string.Empty;
         }

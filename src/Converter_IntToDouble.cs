@@ -19,8 +19,7 @@ namespace ConfigureMosaicHlp
         {
             if (value is int)
             {
-                int val = (int)value;
-                return (double)val;
+                return (double)(int)value;
             }
             return 0.0;
         }
@@ -30,9 +29,8 @@ namespace ConfigureMosaicHlp
 
             if (value is double)
             {
-                double val = (double)value;
                 // A double outside the int range does not give a usable int from this cast.
-                return (int)Math.Round(val);
+                return (int)Math.Round((double)value);
             }
             return 0;
         }
