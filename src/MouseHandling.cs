@@ -82,11 +82,11 @@ namespace ConfigureMosaicHlp
 
             if (_Owner == null)
             {
-                if ((DownProp & MousePropertyFlag.FLAG_BTN_ALL) != 0 && Math.Abs((currPt - DownPt).LengthSquared) < 25) return true;
+                if ((DownProp & MousePropertyFlag.FLAG_BTN_ALL) != 0 && (currPt - DownPt).LengthSquared < 25) return true;
             }
             else
             {
-                if ((DownProp & MousePropertyFlag.FLAG_BTN_ALL) != 0 && Math.Abs((_Owner.PointToScreen(currPt) - _DownScreenPt).LengthSquared) < 25) return true;
+                if ((DownProp & MousePropertyFlag.FLAG_BTN_ALL) != 0 && (_Owner.PointToScreen(currPt) - _DownScreenPt).LengthSquared < 25) return true;
             }
             return false;
         }
@@ -104,7 +104,7 @@ namespace ConfigureMosaicHlp
         /// </summary>
         public static bool IsSelectProp(MousePropertyFlag fTest)
         {
-            MousePropertyFlag selFlag = fTest & (MousePropertyFlag.FLAG_BTN_LEFT_KEY_SEL);
+            MousePropertyFlag selFlag = fTest & MousePropertyFlag.FLAG_BTN_LEFT_KEY_SEL;
             return ((selFlag & MousePropertyFlag.FLAG_BTN_LEFT) != 0) && selFlag == fTest;
         }
 
@@ -117,7 +117,7 @@ namespace ConfigureMosaicHlp
         {
             // A bare left click gives exactly 1, so a result above 1 means bit 8 or bit 9 is also
             // set along with a select.
-            return IsSelectProp(fTest) && ((int)fTest & ((1 << (int)MouseButton.Left) | (1 << 8) | (1 << 9))) > 1;
+            return IsSelectProp(fTest) && (int)(fTest & MousePropertyFlag.FLAG_BTN_LEFT_KEY_SEL) > 1;
         }
 
         public static bool IsShowMenuRequest(MousePropertyFlag fTest)
